@@ -16,4 +16,11 @@ public class ServerTests
         Assert.Equal("{\"Code\":1,\"Massage\":\"m\",\"Data\":2,\"OtherData\":null}",
             JsonSerializer.Serialize(new JsonResult(1, "m", 2)));
     }
+
+    [Fact]
+    public void ToAddressReadsThePlaceFromTheLookupPage()
+    {
+        Assert.Equal("福建省福州市 电信", Extend.ToAddress("1.0.1.5"));
+        Assert.Equal("", Extend.ToAddress(""));
+    }
 }
