@@ -28,7 +28,7 @@ namespace Server
         {
             try
             {
-                System.Net.WebClient wb = new System.Net.WebClient();
+                using System.Net.WebClient wb = new System.Net.WebClient();
                 string ip_html = wb.DownloadString("http://whois.pconline.com.cn/?ip=" + Ip);
                 string Address = Regex.Match(ip_html, @"位置：(.+)?\s+</p>").Groups[1].Value;
                 if (!String.IsNullOrEmpty(Address))
