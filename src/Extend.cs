@@ -43,7 +43,7 @@ namespace Server
 
         }
 
-        static string GetIPFromHtml(String pageHtml)
+        static string GetAsnPlaceFromHtml(String pageHtml)
         {
             string p_IP = @"<font color=""blue"">ASN归属地：(.+)?</font>";
             string IP = "";
